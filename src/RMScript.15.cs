@@ -7,7 +7,6 @@
  * a unit name. dTechList, dAdvisorList and m_MILESTONE_TECH are keyed by name or commander instead
  * of by civilization.
  */
-using RandomMap;
 using System;
 using System.Collections.Generic;
 using System.Runtime;

@@ -575,13 +575,6 @@ public partial class RMScript : RandomMap
 		public bool PlaceHerdablesInSkirmish;
 	}
 
-	public enum TerrainPickerRegionType
-	{
-		Greek = 0,
-		Egypt = 1,
-		Celt = 2,
-	}
-
 	public enum UnitAttackInfo
 	{
 		None = 0,

@@ -1014,7 +1014,7 @@ public partial class RMScript : RandomMap
         foreach (string u in UnitList)
         {
             // Change to the appropriate bonus based on whether we want melee/ranged
-            TriggerEffect_ModifyProtounit(nPlayerID, u, (isMelee) ? ModifyProtoUnitFields.HandBonusVSAbstractShip : ModifyProtoUnitFields.RangedBonusVsAbstractShip, nVS_SHP);
+            TriggerEffect_ModifyProtounit(nPlayerID, u, (isMelee) ? ModifyProtoUnitFields.HandBonusVsShip : ModifyProtoUnitFields.RangedBonusVsShip, nVS_SHP);
         }
 
         m_CurrentCTTriggerIndex = m_CurrentCTTriggerIndex + 1;

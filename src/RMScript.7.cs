@@ -451,8 +451,8 @@ public partial class RMScript : RandomMap
         }
 
         foreach (var entry in m_MILITARY_UNITS[nCivArrayIndex]) {
-            if (AttackInfo == UnitAttackInfo.Unarmed) {
-                 if (entry.Attack == UnitAttackInfo.Unarmed) {
+            if (AttackInfo == UnitAttackInfo.None) {
+                 if (entry.Attack == UnitAttackInfo.None) {
                     string fqType = strCivPrefix + entry.UnitType;
                     UnitList.Add(fqType);
                 }

@@ -39,13 +39,13 @@ public partial class RMScript : RandomMap
 			{
 				// One shared trigger collects an RMUpdate_AllowAutoResign call for every computer
 				// player found in the loops below.
-				int auto_resign_trig = this.CreateTrigger("UtilsGT_DM_AllowAutoResign");
+				int auto_resign_trig = CreateTrigger("UtilsGT_DM_AllowAutoResign");
 				int objectives_trigger;
 				// This aggregate trigger gets one team condition per loop pass below, and when
 				// they hold it sets ENEMIES_DEFEATED and completes the objective. Its effects are
 				// attached first because it is still current here, while the loop has to switch
 				// back to it each time.
-				objectives_trigger = this.CreateTrigger("UtilsGT_DM_MAIN");
+				objectives_trigger = CreateTrigger("UtilsGT_DM_MAIN");
 			
 				TriggerEffect_QuestVarSet("ENEMIES_DEFEATED", 1);
 			
@@ -367,7 +367,7 @@ public partial class RMScript : RandomMap
 		
 		if (isLegendary && questId > 0)
 		{
-			this.CreateTrigger("UtilsGT_LegendaryCompleteTracker");
+			CreateTrigger("UtilsGT_LegendaryCompleteTracker");
 			TriggerCondition_IsQuestComplete(questId);
 			TriggerEffect_QuestObjectiveComplete(10103, "LegendaryCompleteTracker");
 			TriggerEffect_QuestObjectiveComplete(99001, "LegendaryCompleteTracker");
@@ -376,7 +376,7 @@ public partial class RMScript : RandomMap
 		}
 		if (isElite && questId > 0)
 		{
-			this.CreateTrigger("UtilsGT_EliteCompleteTracker");
+			CreateTrigger("UtilsGT_EliteCompleteTracker");
 			TriggerCondition_IsQuestComplete(questId);
 			TriggerEffect_QuestObjectiveComplete(10103, "EliteCompleteTracker");
 			TriggerEffect_QuestObjectiveComplete(99001, "EliteCompleteTracker");
@@ -385,7 +385,7 @@ public partial class RMScript : RandomMap
 		}
 		if (isRepeat && questId > 0)
 		{
-			this.CreateTrigger("UtilsGT_RepeatCompleteTracker");
+			CreateTrigger("UtilsGT_RepeatCompleteTracker");
 			TriggerCondition_IsQuestComplete(questId);
 			TriggerEffect_QuestObjectiveComplete(10103, "RepeatCompleteTracker");
 			TriggerEffect_QuestObjectiveComplete(99001, "RepeatCompleteTracker");
@@ -456,7 +456,7 @@ public partial class RMScript : RandomMap
 			}
 			if (legendary_objectives.Length > 0)
 			{
-				this.CreateTrigger("UtilsGT_Event_LegendaryCompleteTracker");
+				CreateTrigger("UtilsGT_Event_LegendaryCompleteTracker");
 				TriggerCondition_IsQuestComplete(questID);
 				foreach (var obj in legendary_objectives)
 				{
@@ -489,7 +489,7 @@ public partial class RMScript : RandomMap
 			}
 			if (elite_objective > 0)
 			{
-				this.CreateTrigger("UtilsGT_Event_EliteCompleteTracker");
+				CreateTrigger("UtilsGT_Event_EliteCompleteTracker");
 				TriggerCondition_IsQuestComplete(questID);
 				TriggerEffect_QuestObjectiveComplete(elite_objective, "EventEliteCompleteTracker");
 			}
@@ -517,7 +517,7 @@ public partial class RMScript : RandomMap
 			}
 			if (repeat_objective > 0)
 			{
-				this.CreateTrigger("UtilsGT_Event_RepeatCompleteTracker");
+				CreateTrigger("UtilsGT_Event_RepeatCompleteTracker");
 				TriggerCondition_IsQuestComplete(questID);
 				TriggerEffect_QuestObjectiveComplete(repeat_objective, "EventRepeatCompleteTracker");
 			}
@@ -555,7 +555,7 @@ public partial class RMScript : RandomMap
 
 			if (coop_objective > 0)
 			{
-				this.CreateTrigger("UtilsGT_Event_CoopCompleteTracker");
+				CreateTrigger("UtilsGT_Event_CoopCompleteTracker");
 				TriggerCondition_IsQuestComplete(questID);
 				TriggerEffect_QuestObjectiveComplete(coop_objective, "EventCoopCompleteTracker");
 			}

@@ -7,7 +7,7 @@
  * is broken. The age, time and factory-loss restrictions instead fail the objective straight from
  * their own trigger. Every condition and effect helper takes no trigger ID, so it attaches to the
  * trigger most recently made by CreateTrigger and must be called before the next CreateTrigger.
- * The three-, four- and seven-argument CreateTrigger overloads all end in the seven-argument form,
+ * The three- to seven-argument CreateTrigger overloads all end in the seven-argument form,
  * which also removes the default "Always" condition from OR triggers.
  */
 using System;
@@ -776,6 +776,20 @@ public partial class RMScript : RandomMap {
     /// </summary>
     public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping) {
         return CreateTrigger(name, isActive, runImmediately, isLooping, 2, false, false);
+    }
+
+    /// <summary>
+    /// Same defaults as the four-argument form, except that the priority is chosen by the caller.
+    /// </summary>
+    public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping, int priority) {
+        return CreateTrigger(name, isActive, runImmediately, isLooping, priority, false, false);
+    }
+
+    /// <summary>
+    /// Same as the five-argument form with NOT chosen by the caller; OR stays false.
+    /// </summary>
+    public int CreateTrigger(string name, bool isActive, bool runImmediately, bool isLooping, int priority, bool isNot) {
+        return CreateTrigger(name, isActive, runImmediately, isLooping, priority, isNot, false);
     }
 
     /// <summary>

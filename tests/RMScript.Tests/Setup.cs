@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+// The engine stand-in keeps the game and its record in statics, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+internal static class Setup
+{
+	// A fresh default game (see Game.Reset) and a new script over it.
+	public static RMScript Script(int seed = 1)
+	{
+		Game.Reset(seed);
+		return new RMScript();
+	}
+
+	// Calls a private method as a map script of the same partial class would, picking the
+	// overload whose parameter count and types fit the arguments.
+	public static object Private(RMScript script, string name, params object[] args)
+	{
+		MethodInfo method = typeof(RMScript).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+			.Single(m => m.Name == name && m.GetParameters().Length == args.Length
+				&& m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
+		try
+		{
+			return method.Invoke(script, args);
+		}
+		catch (TargetInvocationException e)
+		{
+			throw e.InnerException;
+		}
+	}
+
+	public static Trigger Trigger(string name)
+	{
+		Trigger trigger = Game.FindTrigger(name);
+		Assert.True(trigger != null, "no trigger " + name);
+		return trigger;
+	}
+}
