@@ -62,7 +62,7 @@ public partial class RMScript : RandomMap
 
 	public void UtilsCV_CreateVillageTriggersFromArmyNames(string villageName, List<int> conquerers, int unitPlayerID, int villagePlayerID, int unitArmy, int villageArmy, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc)
 	{
-		string triggerLocationString = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.XFractionToMeters(zLoc));
+		string triggerLocationString = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.ZFractionToMeters(zLoc));
 		bool singleContender = conquerers.Count == 1 || (coop && teams.Count == 1);
 		ObjectDef centerDef = new ObjectDef(villageName + " center");
 		centerDef.AddItem("AIStart", 1, 0f);
@@ -160,7 +160,7 @@ public partial class RMScript : RandomMap
 
 	public void UtilsCV_CreateLoopingVillageTriggersFromArmyNames(string villageName, List<int> conquerers, int unitPlayerID, int villagePlayerID, int unitArmy, int villageUnitID, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc, bool ignoreBuildingsForOccupation, string specificCaptureUnit)
 	{
-		string triggerLocationString = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.XFractionToMeters(zLoc));
+		string triggerLocationString = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.ZFractionToMeters(zLoc));
 		bool singleContender = conquerers.Count == 1 || (coop && teams.Count == 1);
 		ObjectDef centerDef = new ObjectDef(villageName + " center");
 		centerDef.AddItem("AIStart", 1, 0f);

@@ -6,7 +6,7 @@ partial class RMScript : RandomMap {
             int villagePlayerID, int villageUnitID, float xLoc, float zLoc, UtilsCV_VillageDataSet data,
             List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc, string specificCaptureUnit,
             int startingPlayerID) {
-        string temp = GetTriggerLocationString(XFractionToMeters(xLoc), XFractionToMeters(zLoc));
+        string temp = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
         Dictionary<int, int> conquered = new Dictionary<int, int>();
         Dictionary<int, int> looper = new Dictionary<int, int>();
         Dictionary<int, int> neutrals = new Dictionary<int, int>();

@@ -384,8 +384,6 @@ public partial class RMScript : RandomMap
 					{
 				new FactoryTechInfo("Bldg_Barracks", 1, FactorySubType.INF01, FactorySubType.INF01),
 				new FactoryTechInfo("Bldg_Barracks", 1, FactorySubType.INF02, FactorySubType.INF01),
-				new FactoryTechInfo("Bldg_MahoutCamp", 3, FactorySubType.CAV01, FactorySubType.CAV01),
-				new FactoryTechInfo("Bldg_MahoutCamp", 3, FactorySubType.CAV02, FactorySubType.CAV01),
 				new FactoryTechInfo("Bldg_ArcheryRange", 2, FactorySubType.ARC01, FactorySubType.ARC01),
 				new FactoryTechInfo("Bldg_ArcheryRange", 2, FactorySubType.ARC02, FactorySubType.ARC01),
 				new FactoryTechInfo("Bldg_Stables", 2, FactorySubType.CAV01, FactorySubType.CAV01),
@@ -396,9 +394,11 @@ public partial class RMScript : RandomMap
 				new FactoryTechInfo("Bldg_Monastery", 3, FactorySubType.SPC02, FactorySubType.SPC01),
 				new FactoryTechInfo("Bldg_Monastery", 3, FactorySubType.SPC03, FactorySubType.SPC01),
 				new FactoryTechInfo("Bldg_Barracks", 1, FactorySubType.OFC01, FactorySubType.INF01),
+				new FactoryTechInfo("Bldg_Fortress", 3, FactorySubType.FORT, FactorySubType.FORT),
+				new FactoryTechInfo("Bldg_MahoutCamp", 3, FactorySubType.CAV01, FactorySubType.CAV01),
+				new FactoryTechInfo("Bldg_MahoutCamp", 3, FactorySubType.CAV02, FactorySubType.CAV01),
 				new FactoryTechInfo("Bldg_Shrine", 2, FactorySubType.SPC01, FactorySubType.SPC01),
-				new FactoryTechInfo("Bldg_Shrine", 2, FactorySubType.SPC02, FactorySubType.SPC01),
-				new FactoryTechInfo("Bldg_Fortress", 3, FactorySubType.FORT, FactorySubType.FORT)
+				new FactoryTechInfo("Bldg_Shrine", 2, FactorySubType.SPC02, FactorySubType.SPC01)
 					}
 			};
 	

@@ -386,7 +386,7 @@ public partial class RMScript : RandomMap
 
     /// <summary>
     /// A fixed eTOD is used as given and eTODList is ignored. eTimeOfDayRandom draws a value from
-    /// eTODList or, when the list is null, a raw number from 1 to 4.
+    /// eTODList or, when the list is null, a raw number from 0 (Morning) to 3 (Evening).
     /// </summary>
     public void SetTimeOfDay(timeOfDay eTOD, List<timeOfDay> eTODList)
     {
@@ -402,9 +402,8 @@ public partial class RMScript : RandomMap
             }
             else // eTODList == null
             {
-                // The raw number is matched against the enum values in the switch below. Any value
-                // that equals none of Morning, Noon or Evening ends up as Afternoon.
-                nTimeOfDay = RandInt(1, 4);
+                // The raw number is matched against the enum values in the switch below.
+                nTimeOfDay = RandInt(0, 3);
             }
 
             Info("SetTimeOfDay Setting random time of day " + nTimeOfDay);

@@ -293,6 +293,7 @@ public partial class RMScript : RandomMap {
         if (m_TODStarted) {
             return;
         }
+        m_TODStarted = true;
 
         // Out-of-range starting stages are normalized: zero or below picks a random stage through
         // RandInt(1, 4), and anything above 4 is clamped to 4.
@@ -489,7 +490,7 @@ public partial class RMScript : RandomMap {
 
         TriggerCondition_IsAlive(playerUnitID);
         TriggerCondition_PlayerUnitCount(playerID, unitType, "<", max);
-        TriggerEffect_ArmyDeploy(playerID, arrowArmy, "Qst_ObjectiveMarkerHigh", strCenterOfCastle, 1, "true");
+        TriggerEffect_ArmyDeploy(playerID, arrowArmy, "Qst_ObjectiveMarkerHigh", strCenterArrowLocation, 1, "true");
         TriggerEffect_FireEvent(destroyArrow);
 
         SwitchToTrigger(destroyArrow);

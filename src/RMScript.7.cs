@@ -785,11 +785,11 @@ public partial class RMScript : RandomMap
         {
             CreateTrigger("UtilsGT_ForcedPlayerLevel", true, true);
 
-            if (forcedPlayerLevel > _gtStartingPlayerLevel)
+            if (forcedPlayerLevel >= _gtStartingPlayerLevel)
             {
                 // This uses integer division. With starting level 5, 5 levels per tier and forced
-                // level 17, the tier is 1 + 12 / 5 = 3. A forced level at or below the starting
-                // level leaves the tier variable unchanged.
+                // level 17, the tier is 1 + 12 / 5 = 3. A forced level below the starting level
+                // leaves the tier variable unchanged.
                 int forcedTier = 1 + (forcedPlayerLevel - _gtStartingPlayerLevel) / _gtLevelsPerTier;
                 TriggerEffect_QuestVarModify(_gtPlayerTier, "=", forcedTier);
             }
@@ -860,7 +860,7 @@ public partial class RMScript : RandomMap
                 continue;
             }
 
-            TriggerEffect_AIFunc(player, "RMUpdate_setPlayerLevel", 8);
+            TriggerEffect_AIFunc(player, "RMUpdate_SetPlayerLevel", 8);
         }
 
         CreateTrigger("UtilsGT_PlayerLevel_16", true, true);

@@ -176,7 +176,7 @@ public partial class RMScript : RandomMap {
             // Build comes after every setting above, so all of them are in place when the area is
             // built.
             playerArea.Build();
-            SetQuestTargetPlaceAtCenter("Player" + i, true);
+            SetQuestTargetPlaceAtCenter("Player" + (index - 1), true);
         }
     }
     /// <summary>

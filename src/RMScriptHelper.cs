@@ -96,7 +96,7 @@ public partial class RMScript : RandomMap
 
 	public void TriggerEffect_PlayerDestroyAllUnits(int playerID)
 	{
-		AddTriggerEffect("Player Destroy All Buildings");
+		AddTriggerEffect("Player Destroy All Units");
 		SetTriggerEffectParamInt("Player", playerID, false);
 	}
 
@@ -549,7 +549,7 @@ public partial class RMScript : RandomMap
 		unitObj.PlaceAtLoc(unitPlayerID, xLoc, zLoc, 1);
 		RandomMap.AddUnitsToArmy(unitPlayerID, unitArmy, unitObj.mID);
 
-		string stringLoc = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.XFractionToMeters(zLoc));
+		string stringLoc = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.ZFractionToMeters(zLoc));
 		int defendTrigger = RandomMap.CreateTrigger(name + " Army Defend");
 		RandomMap.SwitchToTrigger(defendTrigger);
 		this.TriggerEffect_AICreateDefendPlan(unitPlayerID, unitArmy, name + " Defend", stringLoc, data.VillageSize * 1.5f, 5, data.VillageSize);

@@ -107,9 +107,12 @@ public abstract class Placeable : MapObject
 		return Place(player, x, z, area.Name, count);
 	}
 
+	// Places at the area's location point, so the record names no area.
 	public int PlaceAtAreaLoc(int player, Area area, int count)
 	{
-		return PlaceInArea(player, area, count);
+		float x = 0f, z = 0f;
+		area.GetLocation(ref x, ref z);
+		return Place(player, x, z, null, count);
 	}
 
 	public int GetUnitPlaced(int index)

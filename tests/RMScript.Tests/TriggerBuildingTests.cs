@@ -19,4 +19,16 @@ public class TriggerBuildingTests
 		Assert.Equal(new[] { "Always" }, t6.Conditions.Select(c => c.Name));
 		Assert.Empty(Setup.Trigger("Or").Conditions);
 	}
+
+	[Fact]
+	public void DestroyAllUnitsAndDestroyAllBuildingsAreTwoEffects()
+	{
+		RMScript script = Setup.Script();
+		script.CreateTrigger("Destroy", true, true);
+
+		script.TriggerEffect_PlayerDestroyAllUnits(2);
+		script.TriggerEffect_PlayerDestroyAllBuildings(2);
+
+		Assert.Equal(new[] { "Player Destroy All Units", "Player Destroy All Buildings" }, Setup.Trigger("Destroy").Effects.Select(e => e.Name));
+	}
 }
