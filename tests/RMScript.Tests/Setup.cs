@@ -32,6 +32,27 @@ internal static class Setup
 		}
 	}
 
+	// "Name(Key=value, ...)" for one condition or effect.
+	public static string Render(TriggerItem item)
+	{
+		return item.Name + "(" + string.Join(", ", item.Params.Select(p => p.Key + "=" + p.Value)) + ")";
+	}
+
+	// The trigger's name, the flags that are set and its priority, then "if" its conditions and
+	// "then" its effects, all on one line.
+	public static string Render(Trigger trigger)
+	{
+		string flags = (trigger.Active ? " active" : "") + (trigger.RunImmediately ? " now" : "") + (trigger.Loop ? " loop" : "")
+			+ (trigger.Not ? " not" : "") + (trigger.Or ? " or" : "") + " p" + trigger.Priority;
+		return trigger.Name + flags + trigger.Conditions.Select(c => " | if " + Render(c)).Aggregate("", string.Concat)
+			+ trigger.Effects.Select(e => " | then " + Render(e)).Aggregate("", string.Concat);
+	}
+
+	public static string Render(string triggerName)
+	{
+		return Render(Trigger(triggerName));
+	}
+
 	public static Trigger Trigger(string name)
 	{
 		Trigger trigger = Game.FindTrigger(name);
