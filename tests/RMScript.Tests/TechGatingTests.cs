@@ -43,6 +43,17 @@ public class TechGatingTests
 			Setup.Render(Game.Triggers[5]).Substring(Game.Triggers[5].Name.Length + " active p0".Length));
 		Assert.StartsWith("833:2 830:1 831:1 ", Techs(Game.Triggers[6]));
 		Assert.StartsWith("0:2 1:2 57:2", Techs(Game.Triggers[7]));
+
+		script.UtilsCH_UnlockAutoGrantedTechAsAltCiv(1, data, 0f, 3, false);
+		script.UtilsCH_UpgradeTech(1, data, 4, 0f, true);
+		script.UtilsCH_UpgradeTechAsAltCiv(1, data, 2, 0f, 3, false);
+
+		Assert.Equal(new[] { "UtilsCH_SETTECH_P1_STATUS_1_1008", "UtilsCH_SETTECH_P1_STATUS_2_1009", "UtilsCH_SETTECH_AGEREQ_P1_STATUS_2_1009",
+			"UtilsCH_SETTECH_P1_STATUS_2_1010", "UtilsCH_SETTECH_AGEREQ_P1_STATUS_2_1010" }, Game.Triggers.Skip(8).Select(t => t.Name));
+		Assert.Equal("833:2 830:1 831:1", Techs(Game.Triggers[8]).Substring(0, 17));
+		Assert.DoesNotContain("1304:", Techs(Game.Triggers[8]));
+		Assert.Equal("1245:2 1239:2", Techs(Game.Triggers[9]));
+		Assert.Equal(new[] { "2", "830" }, new[] { Game.Triggers[10], Game.Triggers[12] }.Select(t => t.Conditions[1].Params["TechID"]));
 	}
 
 	[Fact]
