@@ -93,9 +93,9 @@ public static class Game
 	public static List<Placement> Placements;
 	public static List<Army> Armies;
 	public static Dictionary<string, Area> Areas;
+	public static List<MapObject> Objects;
 	public static List<string> Log;
 
-	internal static Dictionary<int, ObjectDef> ObjectDefs;
 	internal static Dictionary<int, float[]> UnitPositions;
 	internal static int NextObjectDefID;
 
@@ -142,7 +142,7 @@ public static class Game
 		Armies = new List<Army>();
 		Areas = new Dictionary<string, Area>();
 		Log = new List<string>();
-		ObjectDefs = new Dictionary<int, ObjectDef>();
+		Objects = new List<MapObject>();
 		UnitPositions = new Dictionary<int, float[]>();
 		NextObjectDefID = 0;
 		RandomMap.mQuestTargetConstraints.Clear();
@@ -152,6 +152,12 @@ public static class Game
 	public static Trigger FindTrigger(string name)
 	{
 		return Triggers.Find(t => t.Name == name);
+	}
+
+	// The last map object of that type and name that the script made.
+	public static T FindObject<T>(string name) where T : MapObject
+	{
+		return (T)Objects.FindLast(o => o is T && o.Name == name);
 	}
 
 	internal static string Text(object value)

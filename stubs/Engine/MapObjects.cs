@@ -1,6 +1,7 @@
 // Stand-in for the game engine's map objects: classes, constraints, object definitions, nuggets,
 // groupings and areas. Nothing is laid out on a real map; each object notes its setter calls in
 // Calls, and each placement is put in the game's record with a new unit id for every placed unit.
+using System;
 using System.Collections.Generic;
 
 public abstract class MapObject
@@ -11,16 +12,17 @@ public abstract class MapObject
 	protected MapObject(string name)
 	{
 		Name = name;
+		Game.Objects.Add(this);
 	}
 
 	protected void Note(string method, params object[] args)
 	{
-		List<string> texts = new List<string>();
-		foreach (object arg in args)
-		{
-			texts.Add(arg is MapObject ? ((MapObject)arg).Name : Game.Text(arg));
-		}
-		Calls.Add(method + "(" + string.Join(", ", texts) + ")");
+		Calls.Add(method + "(" + string.Join(", ", Array.ConvertAll(args, Game.Text)) + ")");
+	}
+
+	public override string ToString()
+	{
+		return Name;
 	}
 }
 
@@ -42,6 +44,11 @@ public class Constraint : MapObject
 	{
 		Target = target;
 		Distance = distance;
+	}
+
+	public override string ToString()
+	{
+		return Name + "<" + Target + " " + Game.Text(Distance) + ">";
 	}
 }
 
@@ -144,7 +151,6 @@ public class ObjectDef : Placeable
 	public ObjectDef(string name) : base(name)
 	{
 		mID = Game.NextObjectDefID++;
-		Game.ObjectDefs[mID] = this;
 	}
 
 	protected override string Item

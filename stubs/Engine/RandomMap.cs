@@ -367,7 +367,8 @@ public class RandomMap
 
 	public static void AddUnitsToArmy(int playerID, int armyID, int objectDefID)
 	{
-		Game.Armies[armyID].UnitIds.AddRange(Game.ObjectDefs[objectDefID].PlacedUnits);
+		ObjectDef def = (ObjectDef)Game.Objects.Find(o => o is ObjectDef && ((ObjectDef)o).mID == objectDefID);
+		Game.Armies[armyID].UnitIds.AddRange(def.PlacedUnits);
 	}
 
 	public static void GetUnitPosition(int unitID, out float xMeters, out float zMeters)
