@@ -2,7 +2,7 @@
  * Maps each player's civilization name to a row in parallel per-civ tables, then turns those
  * entries into prefixed unit and building names or into scenario triggers. Lookups find the civ
  * with Array.LastIndexOf over m_CivNameArray and fall back to row 0 for an unknown civ. They
- * return "INVALID" when a row's list is null, as row 5 is in every list table. Core_SetTechStatus
+ * return "INVALID" when a row's list is null. Core_SetTechStatus
  * and Core_EnableFactoryAndUnits build triggers through the trigger-building calls. Both share
  * m_CurrentCHTriggerIndex, which they bump after each build so trigger names never repeat. Random
  * pickers filter candidates, then draw an index from RandomMap.RandInt, and most widen their
@@ -445,7 +445,7 @@ public partial class RMScript : RandomMap
 	public bool UtilsCH_IsCivMatching( int PlayerID, int CivID )
 	{		
 		string	playerCiv			= RandomMap.GetPlayerCiv( PlayerID );
-		// CivID is a row index of m_CivNameArray, e.g. 5 for "dereimags"; an unlisted civ gives
+		// CivID is a row index of m_CivNameArray, e.g. 5 for "Babylonian"; an unlisted civ gives
 		// -1, so only a CivID of -1 would match it.
 		return ( Array.LastIndexOf<string>(m_CivNameArray, playerCiv) == CivID );
 	}
@@ -467,7 +467,7 @@ public partial class RMScript : RandomMap
 				civArrayIndex = 0;
 			}
 				
-			// Rows 3 to 6 hold -1, so those civs also get -1 for any age.
+			// Column nAge - 2 holds the civ's tech for that age.
 			OutputTechID	= m_TechData_Age[civArrayIndex, nAge - 2 ];
 		}
 
@@ -887,7 +887,7 @@ public partial class RMScript : RandomMap
 	public string UtilsCH_GetStoreHouse( int PlayerID ) // Expected attribtions are AI-independent
 	{
 		string output = UtilsCH_GetPlayerCivUnitBySuffix( PlayerID, "Bldg_StoreHouse" );
-		// Civ index 5 ("dereimags") always gets the fixed "Ba_Civ_OxCart" in place of the suffix
+		// Civ index 5 ("Babylonian") always gets the fixed "Ba_Civ_OxCart" in place of the suffix
 		// lookup's result.
 		if( UtilsCH_IsCivMatching( PlayerID, 5 ))
 		{
