@@ -64,11 +64,6 @@ public static class Program
 		return options.Remove(name, out text) ? (T)Convert.ChangeType(text, typeof(T), CultureInfo.InvariantCulture) : defaultValue;
 	}
 
-	private static string Text(object value)
-	{
-		return Convert.ToString(value, CultureInfo.InvariantCulture);
-	}
-
 	private static void Print()
 	{
 		Console.WriteLine("scenario: " + Game.Scenario);
@@ -86,7 +81,7 @@ public static class Program
 		Console.WriteLine("placements:");
 		foreach (Placement placement in Game.Placements)
 		{
-			string where = placement.Area != null ? "area " + placement.Area : "(" + Text(placement.XFraction) + ", " + Text(placement.ZFraction) + ")";
+			string where = placement.Area != null ? "area " + placement.Area : "(" + Game.Text(placement.XFraction) + ", " + Game.Text(placement.ZFraction) + ")";
 			Console.WriteLine("  " + placement.Def + " [" + placement.Item + "] player " + placement.Player + " at " + where + " units " + string.Join(",", placement.UnitIds));
 		}
 		Console.WriteLine();

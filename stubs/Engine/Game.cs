@@ -160,7 +160,7 @@ public static class Game
 		return (T)Objects.FindLast(o => o is T && o.Name == name);
 	}
 
-	internal static string Text(object value)
+	public static string Text(object value)
 	{
 		return Convert.ToString(value, CultureInfo.InvariantCulture);
 	}
