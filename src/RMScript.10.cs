@@ -260,7 +260,7 @@ public partial class RMScript : RandomMap
   public void TriggerEffect_SetObscuredUnits(string strBoolObscured)
   {
     AddTriggerEffect("SetObsuredUnits");
-    SetTriggerEffectParam("IdleProc", strBoolObscured, false);
+    SetTriggerEffectParam("Obscured", strBoolObscured, false);
   }
 
   public void TriggerEffect_StopCurrentControlActions(int unitID)

@@ -693,7 +693,7 @@ public partial class RMScript : RandomMap
 			},
 		new Dictionary<String, int>()
 			{
-			{"Ce_Inf_Longswordsman", 15},
+			{"Ce_Inf_LongSwordsman", 15},
 			{"Ce_Arc_Slinger", 10},
 			{"Ce_Cav_Horseman", 20},
 			{"NPC_MercenaryHealer", 50},

@@ -741,10 +741,10 @@ public partial class RMScript : RandomMap
 
 		foreach( UnitTechInfo unit in m_MILITARY_UNITS[civArrayIndex] )
 		{
-			// Keeps only FORT-subtype entries flagged IsAdvisor whose MinAge lies inside the
+			// Keeps only FORT-subtype entries not flagged IsAdvisor whose MinAge lies inside the
 			// inclusive age range.
 			if( unit.SubType == FactorySubType.FORT && 
-				unit.IsAdvisor == true && 
+				unit.IsAdvisor == false && 
 				unit.MinAge >= nMinAge &&
 				unit.MinAge <= nMaxAge )
 			{

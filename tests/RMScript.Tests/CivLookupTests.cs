@@ -114,8 +114,9 @@ public class CivLookupTests
 		Assert.Contains("UtilsCH Core_GetCivUnitBySubType: Invalid nMinAge... Forcing to Value 1", Game.Log);
 		Assert.Contains("UtilsCH Core_GetCivUnitBySubType: Invalid nMinAge... Forcing to Value nMaxAge", Game.Log);
 		Game.Players[3].Civ = "Norse";
-		Assert.Contains(script.UtilsCH_GetCivUnitBuiltBy_FORT_MAIN(1, 1, 2), new[] { "Eg_Inf_NomadInf_C", "Eg_Arc_NomadArc_C", "Eg_Cav_NomadCav_C", "Eg_Cav_EliteElephant_C", "Eg_Inf_Khopesh_C" });
-		Assert.Contains(script.UtilsCH_GetCivUnitBuiltBy_FORT_MAIN(2, 4, 4), new[] { "Gr_Cav_Hetairoi_C", "Gr_Sie_Helepolis_C" });
+		Assert.Contains(script.UtilsCH_GetCivUnitBuiltBy_FORT_MAIN(1, 1, 2), new[] { "Eg_Cav_WarElephant", "Eg_Arc_ElephantArcher" });
+		Assert.Equal("Eg_Arc_ElephantArcher", script.UtilsCH_GetCivUnitBuiltBy_FORT_MAIN(1, 4, 4));
+		Assert.Equal("NPC_MercenaryDefender", script.UtilsCH_GetCivUnitBuiltBy_FORT_MAIN(2, 3, 4));
 		Assert.Equal("NPC_MercenaryDefender", script.UtilsCH_GetCivUnitBuiltBy_FORT_MAIN(3, 3, 4));
 	}
 

@@ -63,4 +63,14 @@ public class MainTests
 		Assert.Equal(new[] { 3, 3 }, Game.Placements.Where(p => p.Def == "Player3Hero" || p.Def == "Coop TC").Select(p => p.Player));
 		Assert.Equal("7", Setup.Trigger("HeroMustSurviveCheck").Effects.Single().Params["QuestID"]);
 	}
+
+	[Fact]
+	public void TrainingCampUnforbidsTheNodeCaptureUnitsThatItForbade()
+	{
+		Host("civs=Celtic");
+
+		string[] forbidden = Game.Triggers.Single(t => t.Name.StartsWith("UtilsCH_FORBIDUNITS_P1_")).Effects.Select(e => e.Params["ProtoUnit"]).ToArray();
+		Assert.Equal(new[] { "Ce_Inf_LongSwordsman", "Ce_Arc_Slinger", "Ce_Cav_Horseman" },
+			Setup.Trigger("Player1Setup").Effects.Where(e => e.Name == "Unforbid and Enable Unit").Select(e => e.Params["ProtoUnit"]).Intersect(forbidden));
+	}
 }

@@ -82,7 +82,7 @@ public class TriggerBuildingTests
 		W(s => s.TriggerCondition_PlayerTributeReceived(1, "wood", ">", 500), "Player Tribute Received(PlayerID=1, Resource=wood, Op=>, Count=500)"),
 		W(s => s.TriggerCondition_IsQuestComplete(42), "Is Quest Complete(QuestID=42)"),
 		W(s => s.TriggerEffect_SetIdleProcessing("false"), "SetIdleProcessing(IdleProc=false)"),
-		W(s => s.TriggerEffect_SetObscuredUnits("true"), "SetObsuredUnits(IdleProc=true)"),
+		W(s => s.TriggerEffect_SetObscuredUnits("true"), "SetObsuredUnits(Obscured=true)"),
 		W(s => s.TriggerEffect_StopCurrentControlActions(7), "Stop Current Control Actions(SrcObject=7)"),
 		W(s => s.TriggerEffect_SetAnimation(7, "Idle", 2, "true", 5, "false"), "Set Animation(SrcObject=7, AnimName=Idle, AnimVersion=2, LoopIt=true, EventID=5, NoIdlePop=false)"),
 		W(s => s.TriggerEffect_ArmySetAnimation(2, 3, "Idle", 2, "true", 5, "false"), "Army Set Animation(SrcObject=2:3, AnimName=Idle, AnimVersion=2, LoopIt=true, EventID=5, NoIdlePop=false)"),
