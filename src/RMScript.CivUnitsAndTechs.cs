@@ -867,7 +867,7 @@ public partial class RMScript : RandomMap
             // Advisor names that are not keys of dAdvisorList are skipped without a log message.
             if (dAdvisorList.ContainsKey(advisor))
             {
-                List<int> adviceInfo = (List<int>)dAdvisorList[advisor];
+                List<int> adviceInfo = dAdvisorList[advisor];
                 int techID = adviceInfo[nDifficulty];
                 switch (adviceInfo[0])
                 {

@@ -234,10 +234,10 @@ public partial class RMScript : RandomMap
     SetTriggerConditionParamInt("PlayerID", playerID, false);
     SetTriggerConditionParam("Resource", strResource, false);
     SetTriggerConditionParam("Op", strOp, false);
-    // The integer is cast to float so Count has the same float kind as in PlayerResourceCount; 500
-    // becomes 500.0. Integers beyond 16,777,216 round to the nearest float, so 16,777,217 is
+    // The integer is passed as a float so Count has the same float kind as in PlayerResourceCount;
+    // 500 becomes 500.0. Integers beyond 16,777,216 round to the nearest float, so 16,777,217 is
     // written as 16,777,216.
-    SetTriggerConditionParamFloat("Count", (float) numResources, false);
+    SetTriggerConditionParamFloat("Count", numResources, false);
   }
 
   public void TriggerCondition_IsQuestComplete(int questID)

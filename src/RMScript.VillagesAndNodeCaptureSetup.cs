@@ -12,7 +12,7 @@ public partial class RMScript : RandomMap
 		for (int i = 0; i < buildingsToConvert.Count; i++)
 		{
 			UtilsCV_ObjectLocationPair building = buildingsToConvert[i];
-			if (Math.Abs(building.LocationOffset.X) > (float)villageSize || Math.Abs(building.LocationOffset.Z) > (float)villageSize)
+			if (Math.Abs(building.LocationOffset.X) > villageSize || Math.Abs(building.LocationOffset.Z) > villageSize)
 			{
 				RandomMap.Info("Building " + i + " has an offset larger than the specified size and will not be placed.");
 			}
@@ -29,7 +29,7 @@ public partial class RMScript : RandomMap
 		for (int j = 0; j < unitsToKill.Count; j++)
 		{
 			UtilsCV_ObjectLocationPair unit = unitsToKill[j];
-			if (Math.Abs(unit.LocationOffset.X) > (float)villageSize || Math.Abs(unit.LocationOffset.Z) > (float)villageSize)
+			if (Math.Abs(unit.LocationOffset.X) > villageSize || Math.Abs(unit.LocationOffset.Z) > villageSize)
 			{
 				RandomMap.Info("Unit " + j + " has an offset larger than the specified size and will not be placed.");
 			}
@@ -51,7 +51,7 @@ public partial class RMScript : RandomMap
 		{
 			Area area = new Area(villageLabel + " area");
 			area.SetLocation(RandomMap.XMetersToFraction(center.X), RandomMap.ZMetersToFraction(center.Z));
-			area.SetSize(RandomMap.XMetersToFraction((float)villageSize / 2f), RandomMap.ZMetersToFraction((float)villageSize / 2f));
+			area.SetSize(RandomMap.XMetersToFraction(villageSize / 2f), RandomMap.ZMetersToFraction(villageSize / 2f));
 			area.SetCoherence(1f);
 			area.SetWarnFailure(false);
 			area.AddToClass(this.mClassVillages);
@@ -239,13 +239,7 @@ public partial class RMScript : RandomMap
 			TriggerCondition_UnitsInArea(centerUnitID, unitPlayerID, "Unit", data.VillageSize * 1.25f, "==", 0);
 			if (coop)
 			{
-				TriggerCondition_QuestVarCheck(string.Concat(new string[]
-				{
-					villageName,
-					" Player ",
-					conquererTeam[0].ToString(),
-					" Coverted"
-				}), "==", 0);
+				TriggerCondition_QuestVarCheck(villageName + " Player " + conquererTeam[0].ToString() + " Coverted", "==", 0);
 			}
 			else
 			{
@@ -268,13 +262,7 @@ public partial class RMScript : RandomMap
 			if (coop)
 			{
 				TriggerEffect_Convert(villageUnitID, conquererTeam[0]);
-				TriggerEffect_QuestVarSet(string.Concat(new string[]
-				{
-					villageName,
-					" Player ",
-					conquererTeam[0].ToString(),
-					" Coverted"
-				}), 1);
+				TriggerEffect_QuestVarSet(villageName + " Player " + conquererTeam[0].ToString() + " Coverted", 1);
 			}
 			else
 			{
@@ -364,7 +352,7 @@ public partial class RMScript : RandomMap
 	{
 		this.nodeCaptureCurrentQuestID = RandomMap.VariableGet("QuestID", -1);
 		ObjectDef objectDef = new ObjectDef("SecondaryObjectiveViewer");
-		objectDef.AddItem((!isFlipMode) ? "AILandPoint1" : "AILandPoint2", 1, 0f);
+		objectDef.AddItem(isFlipMode ? "AILandPoint2" : "AILandPoint1", 1, 0f);
 		objectDef.PlaceAtLoc(1, x, z, 1);
 	}
 
@@ -435,13 +423,13 @@ public partial class RMScript : RandomMap
 				Dictionary<string, int> nodeCaptureUnits = UtilsCH_GetNodeCaptureUnits(playerID);
 				foreach (string unitName in nodeCaptureUnits.Keys)
 				{
-					if (!(unitName == "NPC_MercenaryDefender") || RandomMap.IsPlayerHuman(playerID))
+					if (unitName != "NPC_MercenaryDefender" || RandomMap.IsPlayerHuman(playerID))
 					{
 						TriggerEffect_UnforbidAndEnableUnit(playerID, unitName);
 						TriggerEffect_ModifyProtounit(playerID, unitName, ModifyProtoUnitFields.CostFood, 0f, "Assign");
 						TriggerEffect_ModifyProtounit(playerID, unitName, ModifyProtoUnitFields.CostWood, 0f, "Assign");
 						TriggerEffect_ModifyProtounit(playerID, unitName, ModifyProtoUnitFields.CostStone, 0f, "Assign");
-						TriggerEffect_ModifyProtounit(playerID, unitName, ModifyProtoUnitFields.CostGold, (float)nodeCaptureUnits[unitName], "Assign");
+						TriggerEffect_ModifyProtounit(playerID, unitName, ModifyProtoUnitFields.CostGold, nodeCaptureUnits[unitName], "Assign");
 						TriggerEffect_ModifyProtounit(playerID, unitName, ModifyProtoUnitFields.TrainPoints, RandomMap.IsPlayerHuman(playerID) ? 0.5f : 0.25f, "Percentage");
 						if (!unitName.Contains("NPC"))
 						{
@@ -455,7 +443,7 @@ public partial class RMScript : RandomMap
 				TriggerEffect_ModifyProtounit(playerID, "NPC_MercenaryDefender", ModifyProtoUnitFields.Hitpoints, 122.5f);
 				TriggerEffect_ModifyProtounit(playerID, "NPC_MercenaryDefender", ModifyProtoUnitFields.HandBonusVsBuilding, 1f, "Assign");
 				TriggerEffect_UnforbidAndEnableUnit(playerID, "NPC_CityDefenseFactory");
-				TriggerEffect_ModifyProtounit(playerID, "NPC_CityDefenseFactory", ModifyProtoUnitFields.PopCapAddition, (float)((!RandomMap.IsPlayerHuman(playerID)) ? 200 : ((!isMapCoop) ? 30 : 20)));
+				TriggerEffect_ModifyProtounit(playerID, "NPC_CityDefenseFactory", ModifyProtoUnitFields.PopCapAddition, RandomMap.IsPlayerHuman(playerID) ? (isMapCoop ? 20 : 30) : 200);
 				if (RandomMap.IsPlayerHuman(playerID) && !humansAreEvil)
 				{
 					foreach (int tech in this.nodeCaptureGoodTechs)
@@ -465,16 +453,16 @@ public partial class RMScript : RandomMap
 				}
 				else if (!RandomMap.IsPlayerHuman(playerID) && humansAreEvil)
 				{
-					foreach (int tech2 in this.nodeCaptureGoodTechs)
+					foreach (int tech in this.nodeCaptureGoodTechs)
 					{
-						TriggerEffect_SetTechStatus(playerID, tech2, 2);
+						TriggerEffect_SetTechStatus(playerID, tech, 2);
 					}
 				}
 				else
 				{
-					foreach (int tech3 in this.nodeCaptureEvilTechs)
+					foreach (int tech in this.nodeCaptureEvilTechs)
 					{
-						TriggerEffect_SetTechStatus(playerID, tech3, 1);
+						TriggerEffect_SetTechStatus(playerID, tech, 1);
 					}
 				}
 				TriggerEffect_ModifyProtounit(playerID, "NPC_MercenaryHealer", ModifyProtoUnitFields.BuildLimit, 2f, "Assign");

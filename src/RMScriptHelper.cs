@@ -448,9 +448,9 @@ public partial class RMScript : RandomMap
 		Class towerClass = new Class(name + " class towers");
 		Class factoryClass = new Class(name + " class factories");
 		Class houseClass = new Class(name + " class houses");
-		Constraint avoidTower = new ClassDistanceConstraint(name + " avoid towers", towerClass, (float)8.0);
-		Constraint avoidFactories = new ClassDistanceConstraint(name + " avoid factories", factoryClass, (float)10.0);
-		Constraint avoidHouses = new ClassDistanceConstraint(name + " avoid houses", houseClass, (float)4.0);
+		Constraint avoidTower = new ClassDistanceConstraint(name + " avoid towers", towerClass, 8.0f);
+		Constraint avoidFactories = new ClassDistanceConstraint(name + " avoid factories", factoryClass, 10.0f);
+		Constraint avoidHouses = new ClassDistanceConstraint(name + " avoid houses", houseClass, 4.0f);
 		int villageArmy = RandomMap.CreateArmy(villagePlayerID, name + " village army");
 		int unitArmy = RandomMap.CreateArmy(unitPlayerID, name + " unit army");
 
