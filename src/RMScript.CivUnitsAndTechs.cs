@@ -781,7 +781,7 @@ public partial class RMScript : RandomMap
         int trig = CreateTrigger("UtilsCH_FORBIDTECH_P" + PlayerID + "_" + m_CurrentCHTriggerIndex, true, true);
         for (int nTechID = 0; nTechID < 1544; nTechID++)
         {
-            TriggerEffect_SetTechStatus(PlayerID, nTechID, 0);
+            TriggerEffect_SetTechStatus(PlayerID, nTechID, m_TechStatusInactive);
         }
         m_CurrentCHTriggerIndex++;
         return trig;
@@ -816,14 +816,14 @@ public partial class RMScript : RandomMap
             // Entries whose ID is below 0 are skipped, so no effect is added for them.
             if (UnitData.ChampionTech > -1)
             {
-                TriggerEffect_SetTechStatus(PlayerID, UnitData.ChampionTech, 0);
+                TriggerEffect_SetTechStatus(PlayerID, UnitData.ChampionTech, m_TechStatusInactive);
             }
         }
         foreach (MiscTechInfo TechData in m_MISC_TECH[nCivArrayIndex])
         {
             if (TechData.TechID > -1)
             {
-                TriggerEffect_SetTechStatus(PlayerID, TechData.TechID, 0);
+                TriggerEffect_SetTechStatus(PlayerID, TechData.TechID, m_TechStatusInactive);
             }
         }
         m_CurrentCHTriggerIndex++;

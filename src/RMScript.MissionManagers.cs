@@ -1027,7 +1027,7 @@ public partial class RMScript : RandomMap
 		{
 			CreateTrigger("UtilsGT_OR_P" + playerId + "_Build_No_ConvertingPriest");
 			TriggerEffect_QuestVarSet((playerId == 1) ? "MainPlayer_Failed_RestrictConvertingPriest" : "CoopPlayer_Failed_RestrictConvertingPriest", 1);
-			TriggerCondition_TechStatusEquals(playerId, 2516, 0);
+			TriggerCondition_TechStatusEquals(playerId, 2516, m_TechStatusInactive);
 			TriggerCondition_PlayerIsBuilding(playerId, UtilsCH_GetConvertingPriestUnit(playerId), ">", 0);
 		}
 		Info("ConvertingPriest Restriction Trigger built");

@@ -380,7 +380,7 @@ partial class RMScript : RandomMap {
 
             foreach (int id in nodeCaptureEvilTechs) {
                 if (id != 2526) {
-                    TriggerCondition_TechStatusEquals(1, id, 2);
+                    TriggerCondition_TechStatusEquals(1, id, m_TechStatusActive);
                 }
             }
 
@@ -461,13 +461,13 @@ partial class RMScript : RandomMap {
         SwitchToTrigger(ability1);
         TriggerCondition_PlayerResourceCount(2, "stone", "==", 1);
 
-        TriggerEffect_SetTechStatus(2, 1647, 2);
+        TriggerEffect_SetTechStatus(2, 1647, m_TechStatusActive);
         TriggerEffect_FireEvent(ability2);
 
         SwitchToTrigger(ability2);
         TriggerCondition_Timer(8);
 
-        TriggerEffect_SetTechStatus(2, 1647, 0);
+        TriggerEffect_SetTechStatus(2, 1647, m_TechStatusInactive);
         TriggerEffect_GrantResources(2, "stone", -1);
         TriggerEffect_FireEvent(ability1);
     }

@@ -228,14 +228,14 @@ public partial class RMScript : RandomMap {
         // are restricted.
         if (b_Stone || b_Food || b_Wood || b_Gold) {
             CreateTrigger("UtilsGT_OR_P" + playerId + "_DisableResourceTrickleMilestone", true, true, false, 4, false, false);
-            TriggerEffect_SetTechStatus(playerId, 1196, 0);
+            TriggerEffect_SetTechStatus(playerId, 1196, m_TechStatusInactive);
         }
 
         // The stone rule also gets a one-shot trigger that, once tech 1183 has status 2 for the
         // player, grants -25 stone, taking that amount away.
         if (b_Stone) {
             CreateTrigger("UtilsGT_OR_P" + playerId + "_RemoveMilestoneStone", true, true, false, 4, false, false);
-            TriggerCondition_TechStatusEquals(playerId, 1183, 2);
+            TriggerCondition_TechStatusEquals(playerId, 1183, m_TechStatusActive);
             TriggerEffect_GrantResources(playerId, "stone", -25);
 
             if (playerId == 1) {

@@ -550,8 +550,8 @@ public partial class RMScript : RandomMap
 
         for (int i = 4 - nCheckMinimumAllowAge; i > 0; --i)
         {
-            TriggerEffect_SetTechStatus(PlayerID, m_TechData_Age[nCivArrayIndex, 3 - i], 0);
-            TriggerEffect_SetTechStatus(PlayerID, m_TechData_DummyAge[nCivArrayIndex, 3 - i], 0);
+            TriggerEffect_SetTechStatus(PlayerID, m_TechData_Age[nCivArrayIndex, 3 - i], m_TechStatusInactive);
+            TriggerEffect_SetTechStatus(PlayerID, m_TechData_DummyAge[nCivArrayIndex, 3 - i], m_TechStatusInactive);
         }
 
         ++m_CurrentCHTriggerIndex;

@@ -448,21 +448,21 @@ public partial class RMScript : RandomMap
 				{
 					foreach (int tech in this.nodeCaptureGoodTechs)
 					{
-						TriggerEffect_SetTechStatus(playerID, tech, 1);
+						TriggerEffect_SetTechStatus(playerID, tech, m_TechStatusObtainable);
 					}
 				}
 				else if (!RandomMap.IsPlayerHuman(playerID) && humansAreEvil)
 				{
 					foreach (int tech in this.nodeCaptureGoodTechs)
 					{
-						TriggerEffect_SetTechStatus(playerID, tech, 2);
+						TriggerEffect_SetTechStatus(playerID, tech, m_TechStatusActive);
 					}
 				}
 				else
 				{
 					foreach (int tech in this.nodeCaptureEvilTechs)
 					{
-						TriggerEffect_SetTechStatus(playerID, tech, 1);
+						TriggerEffect_SetTechStatus(playerID, tech, m_TechStatusObtainable);
 					}
 				}
 				TriggerEffect_ModifyProtounit(playerID, "NPC_MercenaryHealer", ModifyProtoUnitFields.BuildLimit, 2f, "Assign");
