@@ -532,13 +532,13 @@ public partial class RMScript : RandomMap
 		}
 
 		// Experimental -- pseudo-predicate lambda. Only works on C#3.0 and above -- conditional to specific class.
-		Predicate<UnitTechInfo> is_unit_eligable = (UnitTechInfo u) => { return u.UnitClass == nClass && u.UnitRole == nRole; };
+		Predicate<UnitTechInfo> is_unit_eligible = (UnitTechInfo u) => { return u.UnitClass == nClass && u.UnitRole == nRole; };
 		// This one is for a fallback scenario where we are OK with param role as long as other class is still accurate.
-		Predicate<UnitTechInfo> is_unit_eligable_but_any_role = (UnitTechInfo u) => { return u.UnitClass == nClass && u.UnitRole != UnitRoleType.AdvisorUnit; };
+		Predicate<UnitTechInfo> is_unit_eligible_but_any_role = (UnitTechInfo u) => { return u.UnitClass == nClass && u.UnitRole != UnitRoleType.AdvisorUnit; };
 		// This one is for a whacky edge case scenario where the class param doesn't match, but the role still makes sense.
-		Predicate<UnitTechInfo> is_unit_eligable_in_any_class = (UnitTechInfo u) => { return u.UnitRole == nRole && u.UnitClass != UnitClassType.Ship; };
+		Predicate<UnitTechInfo> is_unit_eligible_in_any_class = (UnitTechInfo u) => { return u.UnitRole == nRole && u.UnitClass != UnitClassType.Ship; };
 
-		List<UnitTechInfo> availableUnits = m_MILITARY_UNITS[civArrayIndex].FindAll( is_unit_eligable );
+		List<UnitTechInfo> availableUnits = m_MILITARY_UNITS[civArrayIndex].FindAll( is_unit_eligible );
 		if( availableUnits.Count > 0 )
 		{
 			int unitCount = availableUnits.Count;
@@ -549,8 +549,8 @@ public partial class RMScript : RandomMap
 			// With nDefaultToSameClass true, order is exact, same class, then same role; with
 			// false, exact, same role, then same class.
 			Predicate<UnitTechInfo> best_alt_pred = nDefaultToSameClass 
-													? is_unit_eligable_but_any_role 
-													: is_unit_eligable_in_any_class;
+													? is_unit_eligible_but_any_role 
+													: is_unit_eligible_in_any_class;
 
 			availableUnits = m_MILITARY_UNITS[civArrayIndex].FindAll( best_alt_pred );
 			if( availableUnits.Count > 0 )
@@ -561,8 +561,8 @@ public partial class RMScript : RandomMap
 			else 
 			{
 				best_alt_pred = nDefaultToSameClass 
-								? is_unit_eligable_in_any_class 
-								: is_unit_eligable_but_any_role;
+								? is_unit_eligible_in_any_class 
+								: is_unit_eligible_but_any_role;
 
 				availableUnits = m_MILITARY_UNITS[civArrayIndex].FindAll( best_alt_pred );
 				if( availableUnits.Count > 0 )

@@ -730,16 +730,16 @@ public partial class RMScript : RandomMap
         {
             // Only the keys of m_COMMON_UNITS are used; the int values are ignored here. Names use
             // the prefix from Core_GetCivPrefix.
-            string fullChampUnit = strCivPrefix + commonUnit.Key;
-            TriggerEffect_ForbidAndDisableUnit(PlayerID, fullChampUnit);
+            string fullUnit = strCivPrefix + commonUnit.Key;
+            TriggerEffect_ForbidAndDisableUnit(PlayerID, fullUnit);
         }
         
         // Custom
         foreach (KeyValuePair<string, int> customUnit in m_CUSTOM_UNITS[nCivArrayIndex])
         {
             // Custom units come from the table at the resolved position and get the same prefix.
-            string fullChampUnit = strCivPrefix + customUnit.Key;
-            TriggerEffect_ForbidAndDisableUnit(PlayerID, fullChampUnit);
+            string fullUnit = strCivPrefix + customUnit.Key;
+            TriggerEffect_ForbidAndDisableUnit(PlayerID, fullUnit);
         }
  
         // Military Units

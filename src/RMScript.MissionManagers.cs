@@ -283,37 +283,37 @@ public partial class RMScript : RandomMap
 		// and gold into wood.
 		for (int i = 1; i < 6; i++)
 		{
-			string resfrom, restoo;
+			string resourceFrom, resourceTo;
 			switch (i)
 			{
 				case 1:
 				{
-					resfrom = "food";
-					restoo = "gold";
+					resourceFrom = "food";
+					resourceTo = "gold";
 					break;
 				}
 				case 2:
 				{
-					resfrom = "wood";
-					restoo = "gold";
+					resourceFrom = "wood";
+					resourceTo = "gold";
 					break;
 				}
 				case 3:
 				{
-					resfrom = "stone";
-					restoo = "gold";
+					resourceFrom = "stone";
+					resourceTo = "gold";
 					break;
 				}
 				case 4:
 				{
-					resfrom = "gold";
-					restoo = "food";
+					resourceFrom = "gold";
+					resourceTo = "food";
 					break;
 				}
 				case 5:
 				{
-					resfrom = "gold";
-					restoo = "wood";
+					resourceFrom = "gold";
+					resourceTo = "wood";
 					break;
 				}
 				default:
@@ -321,16 +321,16 @@ public partial class RMScript : RandomMap
 					throw new Exception();
 				}
 			}
-			int triggerIndex = this.CreateTrigger("UtilsGT_P" + nPlayerId + "_MM_" + resfrom + "_TO_" + restoo, true, false, true);
+			int triggerIndex = this.CreateTrigger("UtilsGT_P" + nPlayerId + "_MM_" + resourceFrom + "_TO_" + resourceTo, true, false, true);
 			// Timers are staggered at 20 + 7i, giving 27, 34, 41, 48 and 55 for i = 1 to 5.
 			TriggerCondition_Timer(20 + (i * 7));
 			TriggerCondition_PlayerUnitCount(nPlayerId, "AbstractMarket", ">", 0);
 			// Fires only with more than 1500 of the source and under 1000 of the target. Example:
 			// 1600 wood and 200 gold become 600 wood and 800 gold, a 1000-for-600 exchange.
-			TriggerCondition_PlayerResourceCount(nPlayerId, resfrom, ">", 1500);
-			TriggerCondition_PlayerResourceCount(nPlayerId, restoo, "<", 1000);
-			TriggerEffect_GrantResources(nPlayerId, resfrom, -1000);
-			TriggerEffect_GrantResources(nPlayerId, restoo, 600);
+			TriggerCondition_PlayerResourceCount(nPlayerId, resourceFrom, ">", 1500);
+			TriggerCondition_PlayerResourceCount(nPlayerId, resourceTo, "<", 1000);
+			TriggerEffect_GrantResources(nPlayerId, resourceFrom, -1000);
+			TriggerEffect_GrantResources(nPlayerId, resourceTo, 600);
 		}
 	}
 

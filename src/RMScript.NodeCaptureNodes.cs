@@ -31,7 +31,7 @@ public partial class RMScript : RandomMap
 				TriggerEffect_QuestObjectiveFail(nodeCaptureCurrentQuestID, "HERO_SURVIVES");
 			}
 
-			string x = GetTriggerLocationString(XFractionToMeters(heroRespawnLocs[index - 1].X), ZFractionToMeters(heroRespawnLocs[index - 1].Z));
+			string heroRespawnLoc = GetTriggerLocationString(XFractionToMeters(heroRespawnLocs[index - 1].X), ZFractionToMeters(heroRespawnLocs[index - 1].Z));
 
 			int heroRespawnCheckTrigger = CreateTrigger("HERORESPAWNCHECK" + index, true, false, false, 4);
 			int heroRespawnTrigger = CreateTrigger("HERORESPAWN" + index, false, false, false, 4);
@@ -49,7 +49,7 @@ public partial class RMScript : RandomMap
 
 			TriggerCondition_Timer(IsPlayerHuman(index) ? 10 : 5);
 
-			TriggerEffect_ArmyDeploy(index, armyId, heroType, x, 1, Template_True);		// HEROES!
+			TriggerEffect_ArmyDeploy(index, armyId, heroType, heroRespawnLoc, 1, Template_True);		// HEROES!
 
 			if (index == 3) {
 				TriggerEffect_ArmyChangeName(index, armyId, humansAreEvil ? 67969 : 67970);
@@ -57,7 +57,7 @@ public partial class RMScript : RandomMap
 				TriggerEffect_ArmyChangeName(index, armyId, 67969);
 			}
 
-			TriggerEffect_FlareMinimap(index, 1, x, Template_False);						// Hero flair
+			TriggerEffect_FlareMinimap(index, 1, heroRespawnLoc, Template_False);						// Hero flair
 			TriggerEffect_FireEvent(heroRespawnCheckTrigger);
 
 			if (!lotsOfResourcesMode) {

@@ -6,7 +6,7 @@ partial class RMScript : RandomMap {
             int villagePlayerID, int villageUnitID, float xLoc, float zLoc, UtilsCV_VillageDataSet data,
             List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc, string specificCaptureUnit,
             int startingPlayerID) {
-        string temp = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
+        string nodeLocation = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
         Dictionary<int, int> conquered = new Dictionary<int, int>();
         Dictionary<int, int> looper = new Dictionary<int, int>();
         Dictionary<int, int> neutrals = new Dictionary<int, int>();
@@ -14,7 +14,7 @@ partial class RMScript : RandomMap {
 
         int flare = CreateTrigger(villageName + "FlareMinimap", false, false, false, 4, false, false);
         TriggerCondition_QuestVarCheck(villageName + " Player 4 ConvertedCopy", "==", 1);
-        TriggerEffect_FlareMinimap(1, 2, temp, "true");
+        TriggerEffect_FlareMinimap(1, 2, nodeLocation, "true");
 
         foreach (int i in conquerers) {
             conquered[i] = CreateTrigger(villageName + " Player " + i.ToString() + " Conquer", true, false, true, 4,
@@ -222,7 +222,7 @@ partial class RMScript : RandomMap {
             if (!IsPlayerHuman(i) && data.RevealWhenCaptured) {
                 foreach (int j in conquerers) {
                     if (IsPlayerHuman(j)) {
-                        TriggerEffect_UnitCreate(j, "SpyglassRevealer", temp);
+                        TriggerEffect_UnitCreate(j, "SpyglassRevealer", nodeLocation);
                     }
                 }
             }
@@ -247,25 +247,25 @@ partial class RMScript : RandomMap {
 
     public void UtilsNC_SetUpAdaptiveArmySpawn(int numNodesStart, int numNodesEnd, float time,
             int maxUnitsPerType, Vector<float> spawnLoc, bool traditionalCounters) {
-        int temp = CreateTrigger("SpawnArmyReset", true, false, false);
-        int checks = CreateTrigger("CheckForArmySpawn", true, false, true);
-        int start = CreateTrigger("MoveSpawnArmy", false, false, false);
-        int end = CreateTrigger("DeleteSpawnArmy", false, false);
+        int spawnArmyReset = CreateTrigger("SpawnArmyReset", true, false, false);
+        int checkForArmySpawn = CreateTrigger("CheckForArmySpawn", true, false, true);
+        int moveSpawnArmy = CreateTrigger("MoveSpawnArmy", false, false, false);
+        int deleteSpawnArmy = CreateTrigger("DeleteSpawnArmy", false, false);
 
-        SwitchToTrigger(checks);
+        SwitchToTrigger(checkForArmySpawn);
         TriggerCondition_PlayerUnitCount(4, "Building", ">=", numNodesStart);
         TriggerCondition_Timer(15);
         TriggerEffect_QuestVarModify("ArmySpawnQV", "+", 1);
-        TriggerEffect_FireEvent(temp);
+        TriggerEffect_FireEvent(spawnArmyReset);
 
-        SwitchToTrigger(temp);
+        SwitchToTrigger(spawnArmyReset);
         TriggerCondition_PlayerUnitCount(4, "Building", "<", numNodesStart);
         TriggerEffect_QuestVarSet("ArmySpawnQV", 0);
 
         Dictionary<string, int> nodeUnits = UtilsCH_GetNodeCaptureUnits(2);
         List<int> triggers = new List<int>();
         int myArmy = CreateArmy(2, "reaction army");
-        string distanceCheck = GetTriggerLocationString(spawnLoc.X, spawnLoc.Z);
+        string spawnLocation = GetTriggerLocationString(spawnLoc.X, spawnLoc.Z);
 
         int i = 0;
         foreach (string u in nodeUnits.Keys) {
@@ -286,11 +286,11 @@ partial class RMScript : RandomMap {
                                 traditionalCounters ? "AbstractArcher" : "AbstractCavalry", ">=", j * 3);
                         break;
                     }
-                    TriggerEffect_ArmyDeploy(2, myArmy, u, distanceCheck, 3, "false");
+                    TriggerEffect_ArmyDeploy(2, myArmy, u, spawnLocation, 3, "false");
                 }
             } else {
                 triggers.Add(CreateTrigger("Spawn" + u, false, false));
-                TriggerEffect_ArmyDeploy(2, myArmy, u, distanceCheck, (i - 3) * 4, "false");
+                TriggerEffect_ArmyDeploy(2, myArmy, u, spawnLocation, (i - 3) * 4, "false");
             }
             i++;
         }
@@ -298,8 +298,8 @@ partial class RMScript : RandomMap {
         CreateTrigger("FireSpawnTriggers", true, false, true);
         TriggerCondition_QuestVarCheck("ArmySpawnQV", ">=", (int) (time / 15));
         TriggerCondition_QuestVarCheck("SpawnedUnitsTimer", "<=", 0);
-        foreach (int arm in triggers) {
-            TriggerEffect_FireEvent(arm);
+        foreach (int trigger in triggers) {
+            TriggerEffect_FireEvent(trigger);
         }
 
         SwitchToTrigger(triggers[triggers.Count - 1]);
@@ -308,14 +308,14 @@ partial class RMScript : RandomMap {
         TriggerEffect_AIFunc(2, "setSendHeroWithSpawnedAttack", 1);
         TriggerEffect_AIFunc(2, "startUsingSpawnedUnits", myArmy);
 
-        TriggerEffect_FireEvent(start);
+        TriggerEffect_FireEvent(moveSpawnArmy);
 
-        SwitchToTrigger(start);
+        SwitchToTrigger(moveSpawnArmy);
         TriggerCondition_PlayerUnitCount(4, "Building", "<=", numNodesEnd);
         TriggerEffect_AIFunc(2, "stopUsingSpawnedUnits", -1);
-        TriggerEffect_ArmyMove(2, myArmy, distanceCheck, "false", end);
+        TriggerEffect_ArmyMove(2, myArmy, spawnLocation, "false", deleteSpawnArmy);
 
-        SwitchToTrigger(end);
+        SwitchToTrigger(deleteSpawnArmy);
         TriggerEffect_ArmyDestroy(2, myArmy);
 
         CreateTrigger("UpdateSpawnedUnitsTimer", true, false, true, 4, false, false);
@@ -329,15 +329,15 @@ partial class RMScript : RandomMap {
         int setup = CreateTrigger("PointDiffSetup" + pointDiff.ToString(), true, false, true);
         int retreat = CreateTrigger("PointDiffRetreat" + pointDiff.ToString(), false, false);
         int kill = CreateTrigger("PointDiffKill" + pointDiff.ToString(), false, false);
-        string var = "DiffTemp" + pointDiff.ToString();
+        string diffVar = "DiffTemp" + pointDiff.ToString();
 
         SwitchToTrigger(setup);
         TriggerCondition_Timer(5);
-        TriggerEffect_QuestVarCopy(var, "Team1Score");
-        TriggerEffect_QuestVarModify2(var, "-", "Team2Score");
+        TriggerEffect_QuestVarCopy(diffVar, "Team1Score");
+        TriggerEffect_QuestVarModify2(diffVar, "-", "Team2Score");
 
         SwitchToTrigger(currentTrig);
-        TriggerCondition_QuestVarCheck(var, ">=", pointDiff);
+        TriggerCondition_QuestVarCheck(diffVar, ">=", pointDiff);
         TriggerCondition_QuestVarCheck("SpawnedUnitsTimer", "<=", 0);
 
         int myArmy = CreateArmy(2, "Point Diff Army" + pointDiff);
@@ -363,14 +363,14 @@ partial class RMScript : RandomMap {
     public void UtilsNC_GlobalObjectives(bool isFlipMode, bool isMapCoop, string cityName) {
         if (isFlipMode) {
             // Victory!
-            int temp = CreateTrigger("Global_AnyEvil_BigVictory_Check", false, false);
+            int bigVictoryCheck = CreateTrigger("Global_AnyEvil_BigVictory_Check", false, false);
             CreateTrigger("Global_AnyEvil_BigVictory_SetUp", true, false);
             TriggerCondition_QuestVarCheck("Team1Won", "==", 1);
             TriggerEffect_QuestVarCopy("BigVictoryHelper", "Team1Score");
             TriggerEffect_QuestVarModify2("BigVictoryHelper", "-", "Team2Score");
-            TriggerEffect_FireEvent(temp);
+            TriggerEffect_FireEvent(bigVictoryCheck);
 
-            SwitchToTrigger(temp);
+            SwitchToTrigger(bigVictoryCheck);
             TriggerCondition_QuestVarCheck("BigVictoryHelper", ">=", 30);
 
             TriggerEffect_QuestObjectiveComplete(nodeCaptureAnyEvilBigVictoryID, "BIG_VICTORY_COMPLETE");
@@ -455,21 +455,21 @@ partial class RMScript : RandomMap {
     }
 
     public void UtilsCH_SetUpEnemyHeroAbilityTriggers() {
-        int ability1 = CreateTrigger("EnemyHeroAbility1On", true, false, false, 3, false, false);
-        int ability2 = CreateTrigger("EnemyHeroAbility1Off", false, false, false, 3, false, false);
+        int abilityOn = CreateTrigger("EnemyHeroAbility1On", true, false, false, 3, false, false);
+        int abilityOff = CreateTrigger("EnemyHeroAbility1Off", false, false, false, 3, false, false);
 
-        SwitchToTrigger(ability1);
+        SwitchToTrigger(abilityOn);
         TriggerCondition_PlayerResourceCount(2, "stone", "==", 1);
 
         TriggerEffect_SetTechStatus(2, 1647, m_TechStatusActive);
-        TriggerEffect_FireEvent(ability2);
+        TriggerEffect_FireEvent(abilityOff);
 
-        SwitchToTrigger(ability2);
+        SwitchToTrigger(abilityOff);
         TriggerCondition_Timer(8);
 
         TriggerEffect_SetTechStatus(2, 1647, m_TechStatusInactive);
         TriggerEffect_GrantResources(2, "stone", -1);
-        TriggerEffect_FireEvent(ability1);
+        TriggerEffect_FireEvent(abilityOn);
     }
 
     public void UtilsCH_PlaceStartingDefendersAtNodes(List<Vector<int>> startingLocs, int numUnits) {

@@ -215,12 +215,12 @@ public partial class RMScript : RandomMap {
 
     /// <summary>
     /// Builds a pair of triggers from UtilsCT_ModifyUnitDPS, one applying +nDPS and one applying
-    /// -nDPS (0.1 gives +0.1 and -0.1), and wires them into a toggle on nChechPlayerID's
+    /// -nDPS (0.1 gives +0.1 and -0.1), and wires them into a toggle on nCheckPlayerID's
     /// population. The gain trigger, once population exceeds nCheckCount and its 11-second timer
     /// passes, fires the loss trigger. The loss trigger, once population falls below nCheckCount,
     /// fires the gain trigger again.
     /// </summary>
-    public void UtilsCT_SetDPSPopCheckToggle(float nDPS, List<string> UnitList, int nModPlayerID, int nChechPlayerID, int nCheckCount, bool bIsMelee) {
+    public void UtilsCT_SetDPSPopCheckToggle(float nDPS, List<string> UnitList, int nModPlayerID, int nCheckPlayerID, int nCheckCount, bool bIsMelee) {
         float nIncrease = nDPS;
         float nDecrease = -1.0f * nDPS;
 
@@ -231,7 +231,7 @@ public partial class RMScript : RandomMap {
         SwitchToTrigger(gainTrigger);
         // Only the gain side is armed at first, so the first change the pair can make is the gain.
         SetTriggerActive(true);
-        TriggerCondition_PlayerPopulation(nChechPlayerID, ">", nCheckCount);
+        TriggerCondition_PlayerPopulation(nCheckPlayerID, ">", nCheckCount);
         TriggerCondition_Timer(11);
         TriggerEffect_FireEvent(lossTrigger);
 
@@ -240,7 +240,7 @@ public partial class RMScript : RandomMap {
         SetTriggerActive(false);
         // Both comparisons are strict, so a population exactly equal to nCheckCount satisfies
         // neither trigger and the toggle stays in whichever state it last reached.
-        TriggerCondition_PlayerPopulation(nChechPlayerID, "<", nCheckCount);
+        TriggerCondition_PlayerPopulation(nCheckPlayerID, "<", nCheckCount);
         TriggerCondition_Timer(11);
         TriggerEffect_FireEvent(gainTrigger);
 
@@ -250,7 +250,7 @@ public partial class RMScript : RandomMap {
     /// Same toggle as the DPS version, built on two UtilsCT_ModifyUnitHealth triggers of +nHP and
     /// -nHP; the second argument, 0, is passed unchanged to both.
     /// </summary>
-    public void UtilsCT_SetUnitHealthPopCheckToggle(float nHP, List<string> UnitList, int nModPlayerID, int nChechPlayerID, int nCheckCount) {
+    public void UtilsCT_SetUnitHealthPopCheckToggle(float nHP, List<string> UnitList, int nModPlayerID, int nCheckPlayerID, int nCheckCount) {
         float nIncrease = nHP;
         float nDecrease = -1.0f * nHP;
 
@@ -260,14 +260,14 @@ public partial class RMScript : RandomMap {
         // Start Toggle to Buff
         SwitchToTrigger(gainTrigger);
         SetTriggerActive(true);
-        TriggerCondition_PlayerPopulation(nChechPlayerID, ">", nCheckCount);
+        TriggerCondition_PlayerPopulation(nCheckPlayerID, ">", nCheckCount);
         TriggerCondition_Timer(11);
         TriggerEffect_FireEvent(lossTrigger);
 
         // Start Toggle to Unbuff
         SwitchToTrigger(lossTrigger);
         SetTriggerActive(false);
-        TriggerCondition_PlayerPopulation(nChechPlayerID, "<", nCheckCount);
+        TriggerCondition_PlayerPopulation(nCheckPlayerID, "<", nCheckCount);
         TriggerCondition_Timer(11);
         TriggerEffect_FireEvent(gainTrigger);
     }

@@ -249,8 +249,8 @@ public partial class RMScript : RandomMap
                 }
 
                 // Standard Unit //
-                string unit2Type = m_CivPrefixArray[nCheckCivArrayIndex] + unit.UnitType;
-                TriggerEffect_UnforbidAndEnableUnit(PlayerID, unit2Type);
+                string standardUnitType = m_CivPrefixArray[nCheckCivArrayIndex] + unit.UnitType;
+                TriggerEffect_UnforbidAndEnableUnit(PlayerID, standardUnitType);
             }
         }
 

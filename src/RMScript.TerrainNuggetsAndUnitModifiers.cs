@@ -19,7 +19,7 @@ public partial class RMScript : RandomMap
     {
         // animalList is keyed by the stored entry's RegionType, so the animal pool follows the
         // terrain chosen in GetTerrain, which must have set selectedData before this runs.
-        RMScript.AnimalCollective animals = animalList[selectedData.RegionType];
+        AnimalCollective animals = animalList[selectedData.RegionType];
 
         // One entry is drawn per category, and each entry carries both a protounit name and a
         // suggested count. Both are copied below, so a stored count always belongs to the unit
@@ -299,10 +299,10 @@ public partial class RMScript : RandomMap
         // Terrain data is built lazily on first use, and the flag keeps InitializeTerrainPicker
         // from running twice. GetTerrain repeats the same guard because either method may be
         // called first.
-        if (!isTerrainPickerInitalized)
+        if (!isTerrainPickerInitialized)
         {
             InitializeTerrainPicker();
-            isTerrainPickerInitalized = true;
+            isTerrainPickerInitialized = true;
         }
 
         // Greek Inland stays the region when regionList is null and bFullRandom is false.
@@ -339,10 +339,10 @@ public partial class RMScript : RandomMap
 
     void GetTerrain(string defaultRegion)
     {
-        if (!isTerrainPickerInitalized)
+        if (!isTerrainPickerInitialized)
         {
             InitializeTerrainPicker();
-            isTerrainPickerInitalized = true;
+            isTerrainPickerInitialized = true;
         }
 
         // The name returned by VariableGet, with defaultRegion as fallback, decides which entry is
@@ -819,13 +819,13 @@ public partial class RMScript : RandomMap
         return UtilsCT_ModifyUnitHealth(nPlayerID, UnitList, nAdjustment, nDelay, -1, null, null, -1);
     }
 
-    public int UtilsCT_ModifyUnitHealth(int nPlayerID, string strUnitType, float nAdjustment, float nDelay, int nChechPlayerID, string strCheckUnit, string Operator, int nCheckCount)
+    public int UtilsCT_ModifyUnitHealth(int nPlayerID, string strUnitType, float nAdjustment, float nDelay, int nCheckPlayerID, string strCheckUnit, string Operator, int nCheckCount)
     {
         List<string> UnitList = new List<string>();
 
         UnitList.Add(strUnitType);
 
-        return UtilsCT_ModifyUnitHealth(nPlayerID, UnitList, nAdjustment, nDelay, nChechPlayerID, strCheckUnit, Operator, nCheckCount);
+        return UtilsCT_ModifyUnitHealth(nPlayerID, UnitList, nAdjustment, nDelay, nCheckPlayerID, strCheckUnit, Operator, nCheckCount);
     }
 
     /// <summary>
@@ -833,7 +833,7 @@ public partial class RMScript : RandomMap
     /// timer or an immediate run. Example: nDelay 30 adds a 30 timer condition, while 0 or a
     /// negative delay runs at once.
     /// </summary>
-    public int UtilsCT_ModifyUnitHealth(int nPlayerID, List<string> UnitList, float nAdjustment, float nDelay, int nChechPlayerID, string strCheckUnit, string Operator, int nCheckCount)
+    public int UtilsCT_ModifyUnitHealth(int nPlayerID, List<string> UnitList, float nAdjustment, float nDelay, int nCheckPlayerID, string strCheckUnit, string Operator, int nCheckCount)
     {
         int ctHealthTrigger = RandomMap.CreateTrigger("UtilsCT_UNITHEALTH_" + m_CurrentCTTriggerIndex);
 
@@ -849,9 +849,9 @@ public partial class RMScript : RandomMap
         }
         // The unit-count condition is added only when all four check values are usable: a positive
         // player ID and count, and a non-empty unit and operator.
-        if (nChechPlayerID > 0 && !string.IsNullOrEmpty(strCheckUnit) && !string.IsNullOrEmpty(Operator) && nCheckCount > 0)
+        if (nCheckPlayerID > 0 && !string.IsNullOrEmpty(strCheckUnit) && !string.IsNullOrEmpty(Operator) && nCheckCount > 0)
         {
-            TriggerCondition_PlayerUnitCount(nChechPlayerID, strCheckUnit, Operator, nCheckCount);
+            TriggerCondition_PlayerUnitCount(nCheckPlayerID, strCheckUnit, Operator, nCheckCount);
         }
 
         foreach (string u in UnitList)

@@ -12,7 +12,7 @@ using Random = System.Random;
 
 public partial class RMScript : RandomMap {
     private bool isMapSkirmish;
-    private bool isTerrainPickerInitalized = false;
+    private bool isTerrainPickerInitialized = false;
     private TerrainData selectedData;
     private string region;
     private string questMapSize;
