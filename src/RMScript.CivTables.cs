@@ -9,8 +9,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Runtime;
-using System.Text;
 
 
 public partial class RMScript : RandomMap

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using static RandomMap;
 
 public partial class RMScript : RandomMap
 {

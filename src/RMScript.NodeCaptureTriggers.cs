@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System;
 
 partial class RMScript : RandomMap {
     public void UtilsNC_CreateLoopingNodeCapture(string villageName, List<int> conquerers,

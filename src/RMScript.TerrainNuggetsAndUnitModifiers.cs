@@ -10,7 +10,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 public partial class RMScript : RandomMap
 {

@@ -8,7 +8,6 @@
  * skipping non-human players and to setting no debug terrain.
  */
 using System.Collections.Generic;
-using Random = System.Random;
 
 public partial class RMScript : RandomMap {
     private bool isMapSkirmish;
@@ -57,9 +56,6 @@ public partial class RMScript : RandomMap {
             int team = ExternObjGetTeam(i);
             if (team < 0)
                 continue;
-            int objectTeam = team;
-            if (objectTeam < 0)
-                continue;
             string itemType = ExternObjGetData(i);
             if (itemType == "")
                 continue;
@@ -102,9 +98,9 @@ public partial class RMScript : RandomMap {
                         // forceToCenter only picks between the two placement calls; both get the
                         // same team, area and count.
                         if (forceToCenter) {
-                            obj.PlaceAtAreaLoc(objectTeam, area, objectCount);
+                            obj.PlaceAtAreaLoc(team, area, objectCount);
                         } else {
-                            obj.PlaceInArea(objectTeam, area, objectCount);
+                            obj.PlaceInArea(team, area, objectCount);
                         }
                     }
                 }
@@ -131,9 +127,9 @@ public partial class RMScript : RandomMap {
                         }
                     }
                     if (forceToCenter) {
-                        obj.PlaceAtAreaLoc(objectTeam, area, objectCount);
+                        obj.PlaceAtAreaLoc(team, area, objectCount);
                     } else {
-                        obj.PlaceInArea(objectTeam, area, objectCount);
+                        obj.PlaceInArea(team, area, objectCount);
                     }
                 }
             }
