@@ -711,45 +711,46 @@ public partial class RMScript : RandomMap {
         }
 
         // Five fixed exchanges: 1 food→gold (the defaults), 2 wood→gold, 3 stone→gold, 4
-        // gold→food, 5 gold→wood. reAmd is the resource sold and reLmt the one bought.
+        // gold→food, 5 gold→wood. resourceFrom is the resource sold and resourceTo the one
+        // bought.
         for (int i = 1; i < 6; i++) {
-            string reAmd = "food";
-            string reLmt = "gold";
+            string resourceFrom = "food";
+            string resourceTo = "gold";
             if (i == 2) {
-                reAmd = "wood";
-                reLmt = "gold";
+                resourceFrom = "wood";
+                resourceTo = "gold";
             }
             else if (i == 3) {
-                reAmd = "stone";
-                reLmt = "gold";
+                resourceFrom = "stone";
+                resourceTo = "gold";
             }
             else if (i == 4) {
 
-                reAmd = "gold";
-                reLmt = "food";
+                resourceFrom = "gold";
+                resourceTo = "food";
             }
             else if (i == 5) {
-                reAmd = "gold";
-                reLmt = "wood";
+                resourceFrom = "gold";
+                resourceTo = "wood";
             }
 
             // Resolves the civ-specific market prototype by suffix. It gives the same value in
             // every pass and is only used to require that the player owns a market.
-            string _marketUnit = UtilsCH_GetPlayerCivUnitBySuffix(nPlayer, "Bldg_Market");
+            string marketUnit = UtilsCH_GetPlayerCivUnitBySuffix(nPlayer, "Bldg_Market");
             // Active, not run immediately and looping, with the three-argument form's remaining
             // defaults: priority 2, no NOT and no OR, so all conditions below must hold together.
-            CreateTrigger("UtilsEC_P" + nPlayer + "_START_" + reAmd + "_TO_" + reLmt, true, false, true);	//  (looping)
+            CreateTrigger("UtilsEC_P" + nPlayer + "_START_" + resourceFrom + "_TO_" + resourceTo, true, false, true);	//  (looping)
             // The timers are staggered 7 apart so that the exchanges don't all fire together. For
             // example, a base of 60 gives 67, 74, 81, 88 and 95.
             TriggerCondition_Timer(nBaseInterval + (7 * i));             //  Timer using the base interval + seven per exchange
-            TriggerCondition_PlayerUnitCount(nPlayer, _marketUnit, ">", 0);
+            TriggerCondition_PlayerUnitCount(nPlayer, marketUnit, ">", 0);
             // Example: with nCheckSurplusAmt 1000 and nCheckNeedAmt 200, the food→gold trigger
             // fires only when food is above 1000 and gold is below 200. With deltas -100 and +50
             // it then removes 100 food and adds 50 gold.
-            TriggerCondition_PlayerResourceCount(nPlayer, reAmd, ">", nCheckSurplusAmt);
-            TriggerCondition_PlayerResourceCount(nPlayer, reLmt, "<", nCheckNeedAmt);
-            TriggerEffect_GrantResources(nPlayer, reAmd, nSurplusDelta);
-            TriggerEffect_GrantResources(nPlayer, reLmt, nNeedDelta);
+            TriggerCondition_PlayerResourceCount(nPlayer, resourceFrom, ">", nCheckSurplusAmt);
+            TriggerCondition_PlayerResourceCount(nPlayer, resourceTo, "<", nCheckNeedAmt);
+            TriggerEffect_GrantResources(nPlayer, resourceFrom, nSurplusDelta);
+            TriggerEffect_GrantResources(nPlayer, resourceTo, nNeedDelta);
         }
 
     }
@@ -873,8 +874,8 @@ public partial class RMScript : RandomMap {
 
     /// Parameters for Tech Status Equals
     public void TriggerCondition_TechStatusEquals(int playerID, int techID, int status) {
-        // The status is compared as a plain integer. The restriction builders above pass 2 for age
-        // techs and for tech 1183.
+        // The status is compared as a plain integer. The restriction builders above pass
+        // m_TechStatusActive (2) for age techs and for tech 1183.
         AddTriggerCondition("Tech Status Equals");
         SetTriggerConditionParamInt("PlayerID", playerID, false);
         SetTriggerConditionParamInt("TechID", techID, false);
