@@ -354,7 +354,7 @@ public partial class RMScript : RandomMap
 			// Called while the status trigger is still the one being built, so it applies to that
 			// trigger and not to the age-requirement trigger created next.
 			SetTriggerActive( false );
-			int AgeRequirementTriggerID = CreateTrigger( "UtilsCH_SETTECH_AGEREQ_P"+PlayerID+"_STATUS_"+TechStatus+"_"+ m_CurrentCHTriggerIndex );
+			CreateTrigger( "UtilsCH_SETTECH_AGEREQ_P"+PlayerID+"_STATUS_"+TechStatus+"_"+ m_CurrentCHTriggerIndex );
 			int TechReq_AgeReq = m_TechData_Age[civArrayIndex,nReqAge-2];
 			TriggerCondition_TechStatusEquals( PlayerID, TechReq_AgeReq, m_TechStatusActive );
 			// Fires the status trigger by the ID saved at its creation, which is why that ID is

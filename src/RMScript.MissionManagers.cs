@@ -321,7 +321,7 @@ public partial class RMScript : RandomMap
 					throw new Exception();
 				}
 			}
-			int triggerIndex = this.CreateTrigger("UtilsGT_P" + nPlayerId + "_MM_" + resourceFrom + "_TO_" + resourceTo, true, false, true);
+			CreateTrigger("UtilsGT_P" + nPlayerId + "_MM_" + resourceFrom + "_TO_" + resourceTo, true, false, true);
 			// Timers are staggered at 20 + 7i, giving 27, 34, 41, 48 and 55 for i = 1 to 5.
 			TriggerCondition_Timer(20 + (i * 7));
 			TriggerCondition_PlayerUnitCount(nPlayerId, "AbstractMarket", ">", 0);

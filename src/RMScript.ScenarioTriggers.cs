@@ -181,7 +181,7 @@ public partial class RMScript : RandomMap {
         for (int currentTierLevelCheck = nMinLevel; currentTierLevelCheck <= nMaxLevel; currentTierLevelCheck += nLevelsPerTier) {
             // The tier level is part of the name, so uniqueTriggerName must differ between calls
             // to keep names from clashing.
-            int upgradeTierTrigger = CreateTrigger(uniqueTriggerName + "DPSBoostTier" + currentTierLevelCheck, true, true, false, 2, false, true);
+            CreateTrigger(uniqueTriggerName + "DPSBoostTier" + currentTierLevelCheck, true, true, false, 2, false, true);
 
             // Only require players to be above level X if at least one is human. 
             for (int nCheckedPlayerID = 1; nCheckedPlayerID < cNumberPlayers; nCheckedPlayerID++) {
@@ -466,7 +466,7 @@ public partial class RMScript : RandomMap {
 
         // Looping check, once per second, that flashes the building while the hero is near and the
         // cap has not been reached.
-        int flashTrigger = CreateTrigger(name + "_Flash");
+        CreateTrigger(name + "_Flash");
 
         SetTriggerPriority(4);
         SetTriggerLoop(true);
@@ -532,11 +532,11 @@ public partial class RMScript : RandomMap {
         // The army and both triggers share one index value, which is bumped once at the end.
         int customArmyID = CreateArmy(unitPlayerID, "SpawnUnitNearArmy" + m_CurrentCTTriggerIndex);
 
-        int spawnTrigger = CreateTrigger("SpawnUnitNearArmy_Spawn" + m_CurrentCTTriggerIndex, true, true);
+        CreateTrigger("SpawnUnitNearArmy_Spawn" + m_CurrentCTTriggerIndex, true, true);
         TriggerEffect_ArmyDeploy(unitPlayerID, customArmyID, unitType, GetTriggerLocationString(meterX, meterZ), 1, "false");
 
         if (killWhenArmyDies) {
-            int killTrigger = CreateTrigger("SpawnUnitNearArmy_Kill" + m_CurrentCTTriggerIndex, true, false, false, 4, false, false);
+            CreateTrigger("SpawnUnitNearArmy_Kill" + m_CurrentCTTriggerIndex, true, false, false, 4, false, false);
             TriggerCondition_ArmyIsDead(armyPlayerID, armyID);
             TriggerEffect_ArmyDestroy(unitPlayerID, customArmyID);
         }
